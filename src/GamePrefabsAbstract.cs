@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class GamePrefabsAbstract : MonoBehaviour
+{
+	protected virtual void Awake() { }
+}

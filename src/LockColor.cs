@@ -1,0 +1,8 @@
+public enum LockColor
+{
+	None,
+	Red,
+	Green,
+	Blue,
+	Yellow
+}

@@ -1,0 +1,6 @@
+public enum SpellKind
+{
+	None,
+	Joker,
+	Shuffle
+}

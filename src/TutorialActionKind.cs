@@ -1,0 +1,6 @@
+public enum TutorialActionKind
+{
+	None,
+	TapCard,
+	UseBooster
+}

@@ -1,0 +1,10 @@
+public enum TutorialKind
+{
+	None,
+	Green,
+	Lians,
+	Mummy,
+	Locks,
+	Leafs,
+	Rotate
+}
